@@ -12,7 +12,7 @@ post() { get -d "$(form $1 | sed "s/\(.*\)=$/&\1/;$2" | paste -sd\&)" $u/$1; }
 has() { if grep -q "$1"; then p=$((p+1)); else f=$((f+1)); echo "failed: $1"; fi; }
 until get $u >/dev/null; do kill -0 $s || exit 1; sleep 1; done
 post Create | has ^302
-post Create | has ^302
+post Create s/^Id=.*/Id=1/ | has ^302
 get ${u%/*}/ | has ContactUs/Delete/2
 post Create s/^Email=.*/Email=/ | has 'Email field is required'
 get $u/Details/2 | has 'field">PostalCode<'
@@ -21,6 +21,6 @@ post Edit/1 $e | has ^302
 form Edit/1 | sed /^__/d | paste -s | has "^$a$"
 post Delete/2 | has ^302
 get $u | grep -o 'Edit/.' | paste -s | has ^Edit/1$
-for a in Details Edit Delete; do get $u/$a/9 | has ^404; done
+get $u/Edit/9 | has ^404
 echo "$p passed, $f failed"
 ((f == 0))

@@ -10,7 +10,7 @@ public class ContactUsController(BikeStoreContext context) : Controller
     public IActionResult Create() => View(new Contact());
 
     [HttpPost]
-    public IActionResult Create(Contact contact) => Save(contact);
+    public IActionResult Create(Contact contact) { contact.Id = 0; return Save(contact); }
 
     public IActionResult Details(int id) => Find(id);
 
